@@ -40,7 +40,7 @@ namespace DevExpress.CodeParser {
 			// With no following sibling, the target is the enclosing method or accessor, which is
 			// null outside one.
 			if (next == null)
-				return GetParentMethodOrPropertyAccessor();
+				return method;
 
 			// we intercept logic here and return catch block for it is higher
 			// priority than method definition
